@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DrawGizmozz : MonoBehaviour {
+	
+	void OnDrawGizmos (){
+		
+		Gizmos.color = Color.yellow;
+		
+		Gizmos.DrawSphere(transform.position,1f);
+	}
+}
