@@ -58,7 +58,7 @@ public class LevelCompeletedOrGameOver1 : MonoBehaviour {
 		
 		if(ab == 1){
 			ab = 2;
-			TotalTime = GameObject.Find("GameMaster").GetComponent<GameMaster>().LevelTotalTime;
+			TotalTime = GameObject.Find("GameMaster").GetComponent<DinoMaster>().totaltime;
 		}
 
 
@@ -199,7 +199,7 @@ public class LevelCompeletedOrGameOver1 : MonoBehaviour {
 
 		if(GameOver == false ){
 			if(Complt == false){
-				if(!GetComponent<GameMaster>().isPauseClicked && !GetComponent<GameMaster>().isEscapeClicked){
+				if(!GetComponent<DinoMaster>().isPauseClicked && !GetComponent<DinoMaster>().isEscapeClicked){
 					if(PlayerPrefs.GetInt("Enemy")==1 ){
 						GUI.Label(timeR,"Time Left: "+ tempTime, timeStyle);
 						
@@ -265,7 +265,7 @@ public class LevelCompeletedOrGameOver1 : MonoBehaviour {
 
 			}
 			
-			if(!GetComponent<GameMaster>().isPauseClicked){
+			if(!GetComponent<DinoMaster>().isPauseClicked){
 				
 				
 				GUI.DrawTexture(gameOverBackgroundR, gameOverBackgroundT);
@@ -344,7 +344,7 @@ public class LevelCompeletedOrGameOver1 : MonoBehaviour {
 						GameObject.FindGameObjectWithTag ("Player").GetComponent<FPSInputController> ().enabled = false;
 						Time.timeScale = 0;
 				
-				if(!GetComponent<GameMaster>().isPauseClicked){
+				if(!GetComponent<DinoMaster>().isPauseClicked){
 					if(adAds == 1){
 
 						adAds=2;
