@@ -29,6 +29,7 @@ public static class Program
 		Application.scenes = game == "jungle" ? Scenes.Jungle : Scenes.Deer;
 		Application.quit = false;
 		Time.timeScale = 1;
+		GameObject.scene.Clear ();
 		Application.LoadLevel (0);
 		Application.Frame ();
 	}
