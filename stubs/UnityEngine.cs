@@ -522,11 +522,6 @@ namespace UnityEngine
 			float length = (float)Math.Sqrt (q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
 			return new Quaternion (q.x / length, q.y / length, q.z / length, q.w / length);
 		}
-
-		public override string ToString ()
-		{
-			return string.Format ("({0:F3}, {1:F3}, {2:F3}, {3:F3})", x, y, z, w);
-		}
 	}
 
 	public struct Matrix4x4
