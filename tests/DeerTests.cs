@@ -109,8 +109,9 @@ public class DeerTests : Play
 		Assert.Equal (1, Printed ("[ad] Unity Ads"));
 		Do ("click restartStyle");
 		Assert.True (Shows ("Label timeStyle: Time Left: 60"));
-		Do ("wait 60", "click mainMenuStyle");
+		Do ("wait 60", "click mainMenuStyle", "wait 8.1");
 		Assert.Equal (0, Application.loadedLevel);
+		Assert.True (Shows ("Button playStyle"));
 	}
 
 	[Fact]

@@ -64,6 +64,7 @@ public class MainManu : MonoBehaviour
 	void Start ()
 	{
 
+		Time.timeScale = 1;
 		isEscapeClicked = false;
 		ishelp = false;
 
