@@ -41,7 +41,10 @@ public static class Program
 		string command = words.Length > 0 ? words[0] : "";
 		string argument = words.Length > 1 ? words[1] : "";
 		if (command == "wait") {
-			for (int frames = (int)Math.Round (double.Parse ("0" + argument, CultureInfo.InvariantCulture) * 50); frames > 0 && !Application.quit; frames--)
+			double seconds;
+			if (!double.TryParse (argument, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				Console.WriteLine ("wait needs a number of seconds");
+			for (int frames = (int)Math.Round (seconds * 50); frames > 0 && !Application.quit; frames--)
 				Application.Frame ();
 		} else if (command == "click") {
 			Rect button = GUI.drawn.FirstOrDefault (d => d.Key == "Button " + argument).Value;

@@ -35,20 +35,21 @@ public class DeerTests : Play
 	}
 
 	[Fact]
-	public void LockedLevelsAreNoButtonsAndTheLastSendsToTheMenu ()
+	public void LockedLevelsAreNoButtonsAndStaySelectableOnceAllAreDone ()
 	{
 		Menu ("deer");
 		PlayerPrefs.SetInt ("L3", 1);
 		Do ("click playStyle", "click GL2Tex");
 		Assert.Equal (1, Application.loadedLevel);
 		Assert.True (Shows ("Texture lockTex2"));
+		Assert.True (Shows ("Texture lockTex6"));
 		Assert.False (Shows ("Texture lockTex3"));
 		Do ("click GL3Tex");
 		Assert.Equal (4, Application.loadedLevel);
 		Menu ("deer");
 		PlayerPrefs.SetInt ("L6", 1);
-		Do ("click playStyle");
-		Assert.Equal (0, Application.loadedLevel);
+		Do ("click playStyle", "click GL1Tex");
+		Assert.Equal (2, Application.loadedLevel);
 	}
 
 	[Fact]

@@ -37,6 +37,9 @@ public class JungleTests : Play
 		Assert.Equal ("G", Shown ());
 		Assert.Equal (1, PlayerPrefs.GetInt ("Enemy"));
 		Assert.Equal ("GoatSound", camera.audio.lastPlayed.name);
+		camera.audio.lastPlayed = null;
+		Do ("wait 1");
+		Assert.Null (camera.audio.lastPlayed);
 		Assert.True (Vector3.Distance (camera.position, goat) < distance);
 		Vector3 forward = Matrix4x4.TRS (new Vector3 (0, 0, 0), camera.rotation, new Vector3 (1, 1, 1)).MultiplyPoint3x4 (new Vector3 (0, 0, 1));
 		Vector3 toGoat = (goat - camera.position) * (1 / Vector3.Distance (camera.position, goat));
@@ -138,13 +141,15 @@ public class JungleTests : Play
 	}
 
 	[Fact]
-	public void EscapeInALevelAsksToQuitAndNoReloadsIt ()
+	public void EscapeInALevelAsksToQuitAndNoResumesIt ()
 	{
 		ZebraLevel (1);
-		Do ("wait 5", "key Escape");
+		Do ("wait 5", "kill Z", "key Escape");
 		Assert.True (Shows ("Button YesStyel"));
-		Do ("click noStyle");
-		Assert.True (Shows ("Label timeStyle: Time Left: 90"));
+		Do ("click noStyle", "wait 1");
+		Assert.True (Shows ("Label timeStyle: Time Left: 84"));
+		Assert.Equal (1, Count ("Z"));
+		Assert.True (GameObject.Find ("Player").activeSelf);
 		Do ("key Escape", "click YesStyel");
 		Assert.True (Application.quit);
 	}

@@ -8,7 +8,8 @@ public class MenuTests : Play
 	public void LoadingScreenShowsTheInterstitialOnceThenTheMenu ()
 	{
 		Program.Start ("jungle", null);
-		Do ("wait 1");
+		Do ("wait soon", "wait 1");
+		Assert.Equal (1, Printed ("wait needs a number of seconds"));
 		Assert.True (Shows ("Texture loadingTex"));
 		Assert.False (Shows ("Button playStyle"));
 		Do ("wait 7.1");

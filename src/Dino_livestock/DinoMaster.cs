@@ -202,7 +202,7 @@ public class DinoMaster : MonoBehaviour {
 
 
 
-				Application.LoadLevel(Application.loadedLevel);
+				isEscapeClicked = false;
 
 
 				player.SetActive(true);

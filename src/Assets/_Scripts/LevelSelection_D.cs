@@ -159,7 +159,14 @@ public class LevelSelection_D : MonoBehaviour {
 
 		if(PlayerPrefs.GetInt("L6") == 1)
 		{
-			Application.LoadLevel(0);
+			if(GUI.Button(GL6R,"", GL6Tex))
+			{
+				Application.LoadLevel(7);
+			}
+		}
+		else
+		{
+			GUI.DrawTexture(lockR6, lockTex6);
 		}
     
 	}

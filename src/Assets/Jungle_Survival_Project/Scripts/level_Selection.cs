@@ -36,6 +36,7 @@ public class level_Selection : MonoBehaviour {
 
 	
 	public int animalNum;
+	private int soundNum;
 	
 	//GUISTYLE
 	public GUIStyle BackTex;
@@ -458,7 +459,7 @@ public class level_Selection : MonoBehaviour {
 			
 			if (animalNum == 1) {
 
-				if(PlayerPrefs.GetString("SoundOn") == "True")
+				if(PlayerPrefs.GetString("SoundOn") == "True" && soundNum != animalNum)
 				{
 					audio.PlayOneShot (GoatSound, 1f);
 				}
@@ -472,7 +473,7 @@ public class level_Selection : MonoBehaviour {
 			}
 			if (animalNum == 2) {
 
-				if(PlayerPrefs.GetString("SoundOn") == "True")
+				if(PlayerPrefs.GetString("SoundOn") == "True" && soundNum != animalNum)
 				{
 					audio.PlayOneShot (PigSound, 1f);
 				}
@@ -487,7 +488,7 @@ public class level_Selection : MonoBehaviour {
 
 			if (animalNum == 3) {
 
-				if(PlayerPrefs.GetString("SoundOn") == "True")
+				if(PlayerPrefs.GetString("SoundOn") == "True" && soundNum != animalNum)
 				{
 					audio.PlayOneShot (ZebraSound, 1f);
 				}
@@ -502,7 +503,7 @@ public class level_Selection : MonoBehaviour {
 
 			if (animalNum == 4) {
 
-				if(PlayerPrefs.GetString("SoundOn") == "True")
+				if(PlayerPrefs.GetString("SoundOn") == "True" && soundNum != animalNum)
 				{
 					audio.PlayOneShot (StagSound, 1f);
 				}
@@ -517,7 +518,7 @@ public class level_Selection : MonoBehaviour {
 
 			if (animalNum == 5) {
 
-				if(PlayerPrefs.GetString("SoundOn") == "True")
+				if(PlayerPrefs.GetString("SoundOn") == "True" && soundNum != animalNum)
 				{
 					audio.PlayOneShot (SheepSound, 1f);
 				}
@@ -529,6 +530,7 @@ public class level_Selection : MonoBehaviour {
 				sheep.SetActive (true);
 				PlayerPrefs.SetInt ("Enemy", 5);
 			}
+			soundNum = animalNum;
 			
 		} 
 		
