@@ -282,8 +282,7 @@ public class LevelCompeletedOrGameOver : MonoBehaviour {
 							}
 					 
 						 GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = true;  
-							int ay = Application.loadedLevel;
-							Application.LoadLevel(ay+1);
+							Application.LoadLevel(Application.loadedLevel+1);
 						}
 					}
 					else

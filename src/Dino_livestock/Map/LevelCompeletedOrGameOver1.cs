@@ -396,8 +396,7 @@ public class LevelCompeletedOrGameOver1 : MonoBehaviour {
 							GameObject.FindGameObjectWithTag ("Player").GetComponent<FPSInputController> ().enabled = true;
 						
 						
-						int i = Application.loadedLevel;
-						Application.LoadLevel(i+1);
+						Application.LoadLevel(Application.loadedLevel+1);
 						
 					}
 				}
