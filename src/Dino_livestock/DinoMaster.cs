@@ -81,11 +81,7 @@ public class DinoMaster : MonoBehaviour {
 		}
 		
 		for(int i = 0; i<totalDinoInLevel ; i++){
-			int a = Random.Range(0,5);
-			
-			
-			
-			Instantiate(dinoAll[a], SpawnPoints[i].transform.position, SpawnPoints[i].transform.rotation);
+			Instantiate(dinoAll[Random.Range(0,dinoAll.Length)], SpawnPoints[i].transform.position, SpawnPoints[i].transform.rotation);
 		}
 		
 		
