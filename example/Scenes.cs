@@ -20,7 +20,7 @@ public static class Scenes
 			Add<LevelSelection_D> (new GameObject ("LevelSelection")).gameObject.AddComponent<AudioSource> ();
 			return "LevelSelection";
 		}
-		if (level > 6)
+		if (level > 7)
 			return Missing (level);
 		GameObject master = new GameObject ("GameMaster");
 		Add<GameMaster> (master);

@@ -50,6 +50,11 @@ public class DeerTests : Play
 		PlayerPrefs.SetInt ("L6", 1);
 		Do ("click playStyle", "click GL1Tex");
 		Assert.Equal (2, Application.loadedLevel);
+		Menu ("deer");
+		PlayerPrefs.SetInt ("L6", 1);
+		Do ("click playStyle", "click GL6Tex");
+		Assert.Equal (7, Application.loadedLevel);
+		Assert.Equal ("Level6", Application.loadedLevelName);
 	}
 
 	[Fact]
